@@ -47,4 +47,15 @@ namespace Sample
         }
     }
     #endregion
+
+    #region Program
+    class Program
+    {
+        [System.STAThread]
+        static void Main()
+        {
+            Application.Run(new Form { Controls = { new PropertyGrid { Dock = DockStyle.Fill, SelectedObject = new TestClass() } } });
+        }
+    }
+    #endregion
 }
